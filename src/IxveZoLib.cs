@@ -1,5 +1,15 @@
 namespace IxveZo {
     /// <summary>
+    /// The coclass interface a caller holds. CoClass makes `new MelnoliaWavX()` create
+    /// MelnoliaWavXClass, that is, the registered control.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("15F10762-EEF6-43F2-8367-146C001E9944")]
+    [System.Runtime.InteropServices.CoClass(typeof(MelnoliaWavXClass))]
+    public interface MelnoliaWavX : IMelnoliaWavX, IMelnoliaWavXEvents_Event {
+    }
+    
+    /// <summary>
     /// This class has no managed body. ComImport with this Guid makes the runtime create the
     /// registered COM object, so the Guid must match the class id the component registers, or
     /// construction fails with a class-not-registered error.
@@ -132,6 +142,28 @@ namespace IxveZo {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(46)]
         public virtual extern void SetSubComponent([System.Runtime.InteropServices.In] bool IsSubComponent);
+        
+        public virtual extern event IMelnoliaWavXEvents_OnUnionEventHandler OnUnion;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnFixEventHandler OnFix;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnFormatEventHandler OnFormat;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnEndUnionEventHandler OnEndUnion;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnEndFixEventHandler OnEndFix;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnEndFormatEventHandler OnEndFormat;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnCanResizeEventHandler OnCanResize;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnClickEventHandler OnClick;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnDblClickEventHandler OnDblClick;
+        
+        public virtual extern event IMelnoliaWavXEvents_OnResizeEventHandler OnResize;
     }
     
     /// <summary>
@@ -320,6 +352,36 @@ namespace IxveZo {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(22)]
         void OnResize();
+    }
+    
+    /// <summary>
+    /// The managed view of the control's events. A subscription finds its provider through
+    /// ComEventInterface, and the provider joins each handler to the connection point.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(IMelnoliaWavXEvents), typeof(IMelnoliaWavXEvents_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface IMelnoliaWavXEvents_Event {
+        event IMelnoliaWavXEvents_OnUnionEventHandler OnUnion;
+        
+        event IMelnoliaWavXEvents_OnFixEventHandler OnFix;
+        
+        event IMelnoliaWavXEvents_OnFormatEventHandler OnFormat;
+        
+        event IMelnoliaWavXEvents_OnEndUnionEventHandler OnEndUnion;
+        
+        event IMelnoliaWavXEvents_OnEndFixEventHandler OnEndFix;
+        
+        event IMelnoliaWavXEvents_OnEndFormatEventHandler OnEndFormat;
+        
+        event IMelnoliaWavXEvents_OnCanResizeEventHandler OnCanResize;
+        
+        event IMelnoliaWavXEvents_OnClickEventHandler OnClick;
+        
+        event IMelnoliaWavXEvents_OnConstrainedResizeEventHandler OnConstrainedResize;
+        
+        event IMelnoliaWavXEvents_OnDblClickEventHandler OnDblClick;
+        
+        event IMelnoliaWavXEvents_OnResizeEventHandler OnResize;
     }
     
     /// <summary>
