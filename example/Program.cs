@@ -18,7 +18,6 @@ namespace IxveZo.Example
             wav.OnEndFormat += () => Console.WriteLine("OnEndFormat");
             string text;
             string progress;
-            int channels = 0, rate = 0, bits = 0;
             if (args.Length >= 3 && args[0] == "union")
             {
                 wav.ClearFileList();
@@ -37,7 +36,7 @@ namespace IxveZo.Example
                 text = wav.FixWav(args[1], args[2], false);
                 progress = "position " + wav.GetFixPosition();
             }
-            else if (args.Length == 6 && args[0] == "format" && int.TryParse(args[3], out channels) && int.TryParse(args[4], out rate) && int.TryParse(args[5], out bits))
+            else if (args.Length == 6 && args[0] == "format" && int.TryParse(args[3], out int channels) && int.TryParse(args[4], out int rate) && int.TryParse(args[5], out int bits))
             {
                 text = wav.FormatWav(args[1], args[2], false, channels, rate, bits);
                 progress = "position " + wav.GetFormatPosition();
