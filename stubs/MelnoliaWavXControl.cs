@@ -524,7 +524,7 @@ namespace IxveZo.Stubs
                             {
                                 writer.WriteSamples(buffer, 0, count);
                             }
-                            this.formatPosition = reader.Length == 0 ? 100 : (int) (reader.Position * 100 / reader.Length);
+                            this.formatPosition = (int) (reader.Position * 100 / reader.Length);
                         }
                     }
                 }
