@@ -143,10 +143,19 @@ namespace IxveZo
         }
 
         /// <summary>
-        /// The provider's finalization logic, called by Dispose: while a connection is open, every
-        /// helper is unadvised and the connection point is released. No exception gets out.
+        /// A provider that is never disposed is cleaned up when the garbage collector finalizes it.
         /// </summary>
-        public void Finalize()
+        ~IMelnoliaWavXEvents_EventProvider()
+        {
+            this.ReleaseConnection();
+        }
+
+        /// <summary>
+        /// The provider's finalization logic, called by Dispose and the finalizer: while a
+        /// connection is open, every helper is unadvised and the connection point is released.
+        /// No exception gets out.
+        /// </summary>
+        private void ReleaseConnection()
         {
             Monitor.Enter(this);
             try

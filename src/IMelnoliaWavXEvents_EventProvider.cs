@@ -774,7 +774,7 @@ namespace IxveZo
         {
             // Runs this class's finalization logic directly, then suppresses the finalizer so the
             // garbage collector does not run it a second time.
-            this.Finalize();
+            this.ReleaseConnection();
             GC.SuppressFinalize(this);
         }
     }

@@ -1,6 +1,10 @@
 namespace IxveZo.Tests
 {
+    using System;
     using System.Collections.Generic;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
     using IxveZo.Stubs;
     using Xunit;
 
@@ -58,6 +62,26 @@ namespace IxveZo.Tests
             wav.UnionWav("unused.wav", false);
 
             Assert.Empty(this.calls);
+        }
+
+        [Fact]
+        public void AProviderNeverDisposedUnadvisesItsHandlersWhenFinalized()
+        {
+            this.AdviseThroughADroppedProvider();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            this.control.Click();
+
+            Assert.Empty(this.calls);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AdviseThroughADroppedProvider()
+        {
+            Type type = typeof(IMelnoliaWavXEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
+            IMelnoliaWavXEvents_Event provider = (IMelnoliaWavXEvents_Event) Activator.CreateInstance(type, this.control);
+            provider.OnClick += () => this.calls.Add("click");
         }
     }
 }
