@@ -31,14 +31,12 @@ namespace IxveZo
         /// </summary>
         private void Init()
         {
-            IConnectionPoint ppCP = null;
             // This is the interface ID of the control's outgoing event interface. Any sink passed
             // to Advise on this connection point must implement that interface.
-            Guid riid = new Guid(new byte[] { 0x93, 0xab, 0x80, 0xff, 0x55, 0, 0x93, 0x4f, 0x83, 60, 0xbc, 0x2e, 0x10, 0xcc, 0xd0, 240 });
+            Guid riid = typeof(IMelnoliaWavXEvents).GUID;
             // If the control does not expose this interface, interop throws here.
             // m_ConnectionPoint then stays null, so the next add retries Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             // A fresh list is created each time a connection is opened, because the last remove
             // sets the list to null.
             this.m_aEventSinkHelpers = new ArrayList();
