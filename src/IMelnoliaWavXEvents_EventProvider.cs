@@ -49,7 +49,7 @@ namespace IxveZo
         public void add_OnUnion(IMelnoliaWavXEvents_OnUnionEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             // All add and remove calls lock on this instance, so list changes, Advise and Unadvise
             // never interleave with each other.
             Monitor.Enter(this);
@@ -60,13 +60,12 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
                 // Advise runs before the helper is stored. If it throws, nothing is added to the
                 // list and the finally still releases the lock.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is the only handle Unadvise accepts, so it must be kept with its
                 // helper.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_OnUnionDelegate = value;
                 // Only one delegate field is set per helper. The remove methods rely on this to
                 // tell which event a helper belongs to.
@@ -135,7 +134,7 @@ namespace IxveZo
         public void add_OnFix(IMelnoliaWavXEvents_OnFixEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -144,9 +143,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnFixDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -198,7 +196,7 @@ namespace IxveZo
         public void add_OnFormat(IMelnoliaWavXEvents_OnFormatEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -207,9 +205,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnFormatDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -261,7 +258,7 @@ namespace IxveZo
         public void add_OnEndUnion(IMelnoliaWavXEvents_OnEndUnionEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -270,9 +267,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnEndUnionDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -324,7 +320,7 @@ namespace IxveZo
         public void add_OnEndFix(IMelnoliaWavXEvents_OnEndFixEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -333,9 +329,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnEndFixDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -387,7 +382,7 @@ namespace IxveZo
         public void add_OnEndFormat(IMelnoliaWavXEvents_OnEndFormatEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -396,9 +391,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnEndFormatDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -450,7 +444,7 @@ namespace IxveZo
         public void add_OnCanResize(IMelnoliaWavXEvents_OnCanResizeEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -459,9 +453,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnCanResizeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -513,7 +506,7 @@ namespace IxveZo
         public void add_OnClick(IMelnoliaWavXEvents_OnClickEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -522,9 +515,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -576,7 +568,7 @@ namespace IxveZo
         public void add_OnConstrainedResize(IMelnoliaWavXEvents_OnConstrainedResizeEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -585,9 +577,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnConstrainedResizeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -639,7 +630,7 @@ namespace IxveZo
         public void add_OnDblClick(IMelnoliaWavXEvents_OnDblClickEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -648,9 +639,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnDblClickDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -702,7 +692,7 @@ namespace IxveZo
         public void add_OnResize(IMelnoliaWavXEvents_OnResizeEventHandler value)
         {
             IMelnoliaWavXEvents_SinkHelper helper;
-            int num;
+            int cookie;
             Monitor.Enter(this);
             try
             {
@@ -711,9 +701,8 @@ namespace IxveZo
                     this.Init();
                 }
                 helper = new IMelnoliaWavXEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnResizeDelegate = value;
                 this.m_aEventSinkHelpers.Add(helper);
             }
