@@ -87,7 +87,7 @@ namespace IxveZo
             try
             {
                 // Returns when the list is null or empty, that is, when nothing is subscribed.
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -162,7 +162,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -224,7 +224,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -286,7 +286,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -348,7 +348,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -410,7 +410,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -472,7 +472,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -534,7 +534,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -596,7 +596,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -658,7 +658,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
@@ -720,7 +720,7 @@ namespace IxveZo
             Monitor.Enter(this);
             try
             {
-                if (((this.m_aEventSinkHelpers != null) && (this.m_aEventSinkHelpers.Count <= 0)) ? true : (this.m_aEventSinkHelpers == null))
+                if ((this.m_aEventSinkHelpers == null) || (this.m_aEventSinkHelpers.Count <= 0))
                 {
                     return;
                 }
