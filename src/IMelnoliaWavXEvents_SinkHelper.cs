@@ -113,14 +113,14 @@ namespace IxveZo
         }
         
         /// <summary>
-        /// The ref arguments pass through unchanged, so values the handler writes into a, b or c
-        /// reach the control as its reply.
+        /// The ref arguments pass through unchanged, so values the handler writes into NewWidth,
+        /// NewHeight or Resize reach the control as its reply.
         /// </summary>
-        public void OnCanResize(ref int a, ref int b, ref bool c)
+        public void OnCanResize(ref int NewWidth, ref int NewHeight, ref bool Resize)
         {
             if ((this.m_OnCanResizeDelegate != null))
             {
-                this.m_OnCanResizeDelegate(ref a, ref b, ref c);
+                this.m_OnCanResizeDelegate(ref NewWidth, ref NewHeight, ref Resize);
             }
         }
         
@@ -133,13 +133,13 @@ namespace IxveZo
         }
         
         /// <summary>
-        /// As with OnCanResize, handler changes to a through d go back to the control.
+        /// As with OnCanResize, handler changes to MinWidth through MaxHeight go back to the control.
         /// </summary>
-        public void OnConstrainedResize(ref int a, ref int b, ref int c, ref int d)
+        public void OnConstrainedResize(ref int MinWidth, ref int MinHeight, ref int MaxWidth, ref int MaxHeight)
         {
             if ((this.m_OnConstrainedResizeDelegate != null))
             {
-                this.m_OnConstrainedResizeDelegate(ref a, ref b, ref c, ref d);
+                this.m_OnConstrainedResizeDelegate(ref MinWidth, ref MinHeight, ref MaxWidth, ref MaxHeight);
             }
         }
         
